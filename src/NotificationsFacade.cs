@@ -62,6 +62,8 @@ namespace NotificationsUnityLibraries {
 
             if (Application.platform == RuntimePlatform.IPhonePlayer)
             {
+                Log("Creating Proxy for platform 'iOS'");
+                _proxy = proxyObject.AddComponent<IOSNotificationsProxy>();
             }
             else if(Application.platform == RuntimePlatform.Android)
             {

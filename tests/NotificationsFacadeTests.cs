@@ -54,5 +54,26 @@ namespace NotificationsUnityLibraries.Tests
             Assert.NotNull(facade);
             Assert.Same(facade, NotificationsFacade.Instance);
         }
+
+        [Theory]
+        [InlineData(RuntimePlatform.IPhonePlayer)]
+        public void NativeSideDeliversTokenAndLogsClear(RuntimePlatform platform)
+        {
+            var facade = FreshFacade(platform);
+            var logs = new ConcurrentQueue<string>();
+            var tokens = new ConcurrentQueue<string>();
+            facade.OnLog += logs.Enqueue;
+            if (platform == RuntimePlatform.Android)
+                facade.OnFcmTokenReceived += tokens.Enqueue;
+            else
+                facade.OnApnsTokenReceived += tokens.Enqueue;
+
+            facade.Init();
+            facade.RegisterNotifications();
+            Assert.NotEmpty(Assert.Single(tokens));
+
+            facade.ClearNotifications();
+            Assert.Contains("No notifications to clear.", logs);
+        }
     }
 }

@@ -4,6 +4,17 @@ namespace UnityEngine
 {
     public static class Application
     {
-        public static RuntimePlatform platform { get; set; }
+        private static RuntimePlatform _platform;
+
+        public static RuntimePlatform platform {
+            get { return _platform; }
+            set {
+                _platform = value;
+                // Only the iOS native side answers through UnitySendMessage, so other platforms
+                // never load it.
+                if (value == RuntimePlatform.IPhonePlayer)
+                    UnitySendMessage.HandOver();
+            }
+        }
     }
 }
