@@ -57,6 +57,7 @@ namespace NotificationsUnityLibraries.Tests
 
         [Theory]
         [InlineData(RuntimePlatform.IPhonePlayer)]
+        [InlineData(RuntimePlatform.Android)]
         public void NativeSideDeliversTokenAndLogsClear(RuntimePlatform platform)
         {
             var facade = FreshFacade(platform);
